@@ -444,7 +444,7 @@ namespace MyCard {
         private void ChangeNormalXlyLocation(Point newPoint, bool isVisible, int imageIndex) {
             // Called from worker threads. The synchronous Invoke draws each frame before the
             // worker sleeps.
-            if(normalCardXLY.InvokeRequired) {
+            if(this.InvokeRequired) {
                 ChangeNormalXlyLocationCallBack aCallBack = new ChangeNormalXlyLocationCallBack(ChangeNormalXlyLocation);
                 this.Invoke(aCallBack, new object[] { newPoint, isVisible, imageIndex });
             } else {
@@ -587,7 +587,7 @@ namespace MyCard {
             _gameSoundPlayer.Stream = MyCard.Properties.Resources.Outcard;
             _gameSoundPlayer.Play();
             // Clears the selection before the played card is removed.
-            for(int i = 0; i < cbMyBait.GetNormalCardList().Count - 1; i++) {
+            for(int i = 0; i < cbMyBait.GetNormalCardList().Count; i++) {
                 if(cbMyBait.GetNormalCardList()[i].IsSelected) {
                     cbMyBait.GetNormalCardList()[i].IsSelected = false;
                 }
