@@ -8,7 +8,6 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
-using MyCard;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -36,7 +35,7 @@ namespace MyCard.Tests
 
         public Game(int computerLevel = 2)
         {
-            // Application.Run installs this context; the workers report back through it.
+            // The first window installs this context on a thread that has none; xunit's has its own.
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             FishingOptions.FlashSpeed = 1;
             FishingOptions.ComputerLevel = computerLevel;

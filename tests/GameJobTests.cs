@@ -70,6 +70,8 @@ namespace MyCard.Tests
                 Assert.Equal(new[] { Index(H, 1), Index(D, 2) }, Indices(g.Pond));
                 Assert.Equal(new[] { Index(D, 9) }, Indices(g.CompBait));
                 Assert.Equal("底牌0张", g.Text("lbCardCount"));
+                // The flying card was drawn on the window's thread, so a later animation can reach it.
+                Assert.False(g.Get<Control>("normalCardXLY").InvokeRequired);
             }
         }
 
