@@ -151,7 +151,7 @@ namespace MyCard
             };
             path.AddPolygon(points);
 
-            return new Region(graphicsPath);
+            using (graphicsPath) return new Region(graphicsPath);
         }
 
         private void InitializeComponent()

@@ -913,6 +913,7 @@ namespace MyCard {
             fm.MyCardBrowser.ShowCard();
             
             fm.ShowDialog();
+            fm.Dispose();
         }
 
         private void llbMyCask_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
@@ -925,6 +926,7 @@ namespace MyCard {
             fm.MyCardBrowser.ShowCard();
            
             fm.ShowDialog();
+            fm.Dispose();
         }
     }
 }
