@@ -134,8 +134,8 @@ namespace MyCard
             var cardSize = CardsParmHelper.CardImageSize;
             var room = Width - FirstCardLocation.X - cardSize.Width;
             var rows = IsTiled || VSpace <= 0 ? 1 : Math.Max(1, (Height - FirstCardLocation.Y - cardSize.Height) / VSpace + 1);
-            var perRow = Math.Max(1, room / (cardSize.Width + HSpace) + 1);
             var step = cardSize.Width + HSpace;
+            var perRow = Math.Max(1, room / step + 1);
             if (count > perRow * rows)
             {
                 perRow = (count + rows - 1) / rows;
