@@ -142,14 +142,13 @@ namespace MyCard
             var corner = 2;
             var graphicsPath = new GraphicsPath();
 
-            var path = graphicsPath;
             var points = new Point[] //path点集
             {
                 new Point(0, corner), new Point(corner, 0), new Point(size.Width - corner, 0), new Point(size.Width, corner),
                 new Point(size.Width, size.Height - corner), new Point(size.Width - corner, size.Height),
                 new Point(corner, size.Height), new Point(0, size.Height - corner), new Point(0, corner)
             };
-            path.AddPolygon(points);
+            graphicsPath.AddPolygon(points);
 
             using (graphicsPath) return new Region(graphicsPath);
         }

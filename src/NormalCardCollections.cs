@@ -19,11 +19,7 @@ namespace MyCard
 
         public bool RemoveCard(NormalCard aCard)
         {
-            bool flag;
-
-            flag = cardList.Remove(aCard);
-
-            return flag;
+            return cardList.Remove(aCard);
         }
 
         //定义一个返回List<>的方法
@@ -54,9 +50,9 @@ namespace MyCard
         {
             public int Compare(NormalCard first, NormalCard second)
             {
-                var flag = first.FaceNum.CompareTo(second.FaceNum);
-                if (flag != 0)
-                    return flag;
+                var result = first.FaceNum.CompareTo(second.FaceNum);
+                if (result != 0)
+                    return result;
 
                 return first.FaceType.CompareTo(second.FaceType);
             }
@@ -73,9 +69,9 @@ namespace MyCard
         {
             public int Compare(NormalCard first, NormalCard second)
             {
-                var flag = first.FaceType.CompareTo(second.FaceType);
-                if (flag != 0)
-                    return flag;
+                var result = first.FaceType.CompareTo(second.FaceType);
+                if (result != 0)
+                    return result;
 
                 return first.FaceNum.CompareTo(second.FaceNum);
             }
