@@ -277,7 +277,7 @@ namespace MyCard {
         /// </summary>
         /// <param name="aCard"></param>
         void cardBrowserPond_OperComplete(Card aCard) {
-            if(aCard as NormalCard != null) {
+            if(aCard is NormalCard) {
                 // isPond and CurrCardImageIndex must be set before fishing, because PlayerFishing
                 // reads both after the animation finishes.
                 isPond = true;
@@ -295,7 +295,7 @@ namespace MyCard {
         /// </summary>
         /// <param name="aCard"></param>
         void cardBrowserCompCask_OperComplete(Card aCard) {
-            if(aCard as NormalCard != null) {
+            if(aCard is NormalCard) {
                 isPond = false;
                 CurrCardImageIndex = aCard.CardImageIndex;
                 ExecFishingFromCompCask(aCard);
@@ -312,7 +312,7 @@ namespace MyCard {
         /// <param name="aCard"></param>
         void cbMyBait_OperCancel(Card aCard) {
             // A right click on a bait card plays it to the pond.
-            if(aCard as NormalCard != null) {
+            if(aCard is NormalCard) {
                 CurrCardImageIndex = aCard.CardImageIndex;
                 Outcard(aCard);
             }
@@ -341,13 +341,6 @@ namespace MyCard {
         }
 
         private void ExecFishingFromCompCask(Card aCard) {
-            int iPoints = 0;
-            List<NormalCard> aNormalCardList = cbMyBait.GetNormalCardList();
-            for(int i = 0; i < aNormalCardList.Count; i++) {
-                if(aNormalCardList[i].IsSelected) {
-                    iPoints += aNormalCardList[i].FaceNum;
-                }
-            }
             if(CheckCanFishing(aCard)) {
                 StartFishingFlash(aCard, cbMyCask);
                 
@@ -363,13 +356,6 @@ namespace MyCard {
         /// </summary>
         /// <param name="aCard"></param>
         private void ExecFishingFromPond(Card aCard) {//只能选择钓一条鱼
-            int iPoints = 0;
-            List<NormalCard> aNormalCardList = cbMyBait.GetNormalCardList();
-            for(int i = 0; i < aNormalCardList.Count; i++) {
-                if(aNormalCardList[i].IsSelected) {
-                    iPoints += aNormalCardList[i].FaceNum;
-                }
-            }
             if(CheckCanFishing(aCard)) {
                 StartFishingFlash(aCard, cbMyCask);
                 
@@ -727,7 +713,7 @@ namespace MyCard {
                                 iMaxValue = aNormalCardList[k].FaceNum;
                                 index = k;
                                 iMaxFaceType = (int)aNormalCardList[k].FaceType;
-                                iCardImageIndex = aNormalCardList[k].CardImageIndex;;
+                                iCardImageIndex = aNormalCardList[k].CardImageIndex;
                             } else if(aNormalCardList[k].FaceNum == iMaxValue) {
                                 //取牌值最大的中花色最大一张牌
                                 if((int)aNormalCardList[k].FaceType > iMaxFaceType) {
@@ -738,7 +724,6 @@ namespace MyCard {
                                 }
                             }
                         }
-                        NormalCard aNormalCard = new NormalCard(iCardImageIndex);
                         StartOutcardFlashForComp(cbCompBait.GetNormalCardList()[index], cbPond);
                         cbCompBait.RemoveCardAt(index);
                         cbPond.AddCard(new NormalCard(iCardImageIndex));
@@ -854,7 +839,7 @@ namespace MyCard {
                                 iMaxValue = aNormalCardList[k].FaceNum;
                                 index = k;
                                 iMaxFaceType = (int)aNormalCardList[k].FaceType;
-                                iCardImageIndex = aNormalCardList[k].CardImageIndex; ;
+                                iCardImageIndex = aNormalCardList[k].CardImageIndex;
                             } else if(aNormalCardList[k].FaceNum == iMaxValue) {
                                 //取牌值最大的中花色最大一张牌
                                 if((int)aNormalCardList[k].FaceType > iMaxFaceType) {
@@ -865,7 +850,6 @@ namespace MyCard {
                                 }
                             }
                         }
-                        NormalCard aNormalCard = new NormalCard(iCardImageIndex);
                         StartOutcardFlashForComp(cbCompBait.GetNormalCardList()[index], cbPond);
                         cbPond.AddCard(new NormalCard(iCardImageIndex));
                         cbCompBait.RemoveCardAt(index);
