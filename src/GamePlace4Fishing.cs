@@ -70,11 +70,11 @@ namespace MyCard {
             // Shuffles AllCard in place with Count × 3 swaps, each between a random card in the
             // lower half and one in the upper half. For example, 52 cards give 156 swaps of [0,26)
             // with [26,52). The same list is returned.
-            int cycleIndex = 3;
-            int curIndex = AllCard.Count;
-            for (int i = 0; i < curIndex * cycleIndex; ++i) {
-                int index = aRnd.Next(curIndex / 2);
-                int index1 = aRnd.Next(curIndex / 2, curIndex);
+            int cycleTime = 3;
+            int iCount = AllCard.Count;
+            for (int i = 0; i < iCount * cycleTime; ++i) {
+                int index = aRnd.Next(iCount / 2);
+                int index1 = aRnd.Next(iCount / 2, iCount);
                 NormalCard aCard = AllCard[index];
                 AllCard[index] = AllCard[index1];
                 AllCard[index1] = aCard;
@@ -520,39 +520,39 @@ namespace MyCard {
         private void PlayerFishing() {
             _gameSoundPlayer.Stream = MyCard.Properties.Resources.Outcard;
             _gameSoundPlayer.Play();
-            int index1 = 0;
+            int index = 0;
             if(isPond) {
-                List<NormalCard> aNormalCardList1 = cbPond.GetNormalCardList();
+                List<NormalCard> aPondCardList = cbPond.GetNormalCardList();
                 // The fished card is found by image index, because the clicked control may already
                 // have been redrawn.
-                for(int i = 0; i < aNormalCardList1.Count; i++) {
-                    if(aNormalCardList1[i].CardImageIndex == CurrCardImageIndex) {
-                        index1 = i;
+                for(int i = 0; i < aPondCardList.Count; i++) {
+                    if(aPondCardList[i].CardImageIndex == CurrCardImageIndex) {
+                        index = i;
                     }
                 }
-                cbPond.RemoveCardAt(index1);
+                cbPond.RemoveCardAt(index);
             } else {
                 // Fishing from the opponent's cask always takes its last card.
-                index1 = cbCompCask.GetNormalCardList().Count - 1;
-                cbCompCask.RemoveCardAt(index1);
+                index = cbCompCask.GetNormalCardList().Count - 1;
+                cbCompCask.RemoveCardAt(index);
             }
 
-           List<NormalCard> aNormalCardList2 = cbMyBait.GetNormalCardList();
+           List<NormalCard> aMyBaitCardList = cbMyBait.GetNormalCardList();
             int j = 0;
             // Selected bait is removed from the end backward so the indices still to visit stay
             // valid. j counts the cards used, so the same number is dealt back.
-            for(int i = aNormalCardList2.Count - 1; i >= 0; i--) {
-                if(aNormalCardList2[i].IsSelected) {
+            for(int i = aMyBaitCardList.Count - 1; i >= 0; i--) {
+                if(aMyBaitCardList[i].IsSelected) {
                     j++;
-                    NormalCard aNormalCard = new NormalCard(aNormalCardList2[i].CardImageIndex);
+                    NormalCard aNormalCard = new NormalCard(aMyBaitCardList[i].CardImageIndex);
                     cbMyCask.AddCard(aNormalCard);
                     cbMyBait.RemoveCardAt(i);
                 }
             }
             // The fished card is added after the bait cards, so the last card in cbMyCask is
             // always the most recent fish. ComputerExec2 relies on this when it takes that card.
-            NormalCard bNormalCard = new NormalCard(CurrCardImageIndex);
-            cbMyCask.AddCard(bNormalCard);
+            NormalCard aFishCard = new NormalCard(CurrCardImageIndex);
+            cbMyCask.AddCard(aFishCard);
             FromSender(cbMyBait, j);
             if(isPond) {
                 cbPond.ShowCard();
